@@ -8,6 +8,7 @@ public class IybEndGame : MonoBehaviour
         // Any collider entering adds the collected dollars to net worth, then loads
         // thegod_0001_scene.
         ImprovedBusiness.ImprovedBusinessCount += iybScore.Is;
+        iybScore.Is = 0;
         SceneManager.LoadScene("thegod_0001_scene");
     }
 }

@@ -7,6 +7,7 @@ public class iysEndGame : MonoBehaviour
     {
         // Any collider entering adds the collected points to skill, then loads thegod_0001_scene.
         ImprovedYou.ImprovedYouCount += iysScore.Is;
+        iysScore.Is = 0;
         SceneManager.LoadScene("thegod_0001_scene");
     }
 }
