@@ -118,19 +118,18 @@ public class Game
         return shown;
     }
 
-    static GameObject Placed(string name, float z)
+    static GameObject Placed(string name, float z, float x = 0)
     {
         var placed = new GameObject(name);
         placed.AddComponent<Collider>();
-        placed.transform.position = new Vector3(0, 1, z);
+        placed.transform.position = new Vector3(x, 1, z);
         return placed;
     }
 
     static GameObject Body(string name, string tag, float x, float z)
     {
-        var body = Placed(name, z);
+        var body = Placed(name, z, x);
         body.tag = tag;
-        body.transform.position = new Vector3(x, 1, z);
         body.AddComponent<Rigidbody>();
         return body;
     }
