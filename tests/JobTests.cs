@@ -170,7 +170,7 @@ public class JobTests
         Assert.True(player.x < 0);
         var camera = game.camera.transform.position;
         Assert.Equal((player.x, player.y + 2, player.z - 6), (camera.x, camera.y, camera.z));
-        Assert.Contains("score: Score: \\n" + (Mathf.FloorToInt(player.z) + 50) + "\n", screen);
+        Assert.Contains("score: Score: \\n" + (Mathf.FloorToInt(player.z) + Game.LevelScore) + "\n", screen);
         Assert.True(game.obstacle.transform.position.z < 100);
         Assert.True(game.left.transform.position.x < 8 && game.right.transform.position.x > -8);
     }
@@ -184,7 +184,7 @@ public class JobTests
         int z = Mathf.FloorToInt(game.player.transform.position.z);
         game.Run("touch obstacle");
         Assert.False(movement.enabled);
-        Assert.Equal(z + 50, HappyYou.HappyYouCount);
+        Assert.Equal(z + Game.LevelScore, HappyYou.HappyYouCount);
         Assert.NotSame(scene, Active);
         Assert.Equal(0, Active.buildIndex);
     }
@@ -200,9 +200,9 @@ public class JobTests
         var manager = Object.FindObjectOfType<GameManager>();
         game.Run("fall");
         Assert.NotSame(scene, Active);
-        Assert.Equal(50, HappyYou.HappyYouCount);
+        Assert.Equal(Game.LevelScore, HappyYou.HappyYouCount);
         manager.EndGame();
-        Assert.Equal(50, HappyYou.HappyYouCount);
+        Assert.Equal(Game.LevelScore, HappyYou.HappyYouCount);
     }
 
     [Fact]
@@ -232,7 +232,7 @@ public class JobTests
         game.Run("touch skillend");
         Assert.Equal((10, 0, 0), (ImprovedYou.ImprovedYouCount, iysScore.Is, Active.buildIndex));
         game.Run("touch obstacle");
-        Assert.Equal((50, 10), (HappyYou.HappyYouCount, ImprovedYou.ImprovedYouCount));
+        Assert.Equal((Game.LevelScore, 10), (HappyYou.HappyYouCount, ImprovedYou.ImprovedYouCount));
     }
 
     [Fact]
@@ -242,7 +242,7 @@ public class JobTests
         game.Run("touch businessend");
         Assert.Equal((10L, 0, 0), (ImprovedBusiness.ImprovedBusinessCount, iybScore.Is, Active.buildIndex));
         Assert.Contains("dollar score: $: \\n0", game.Run("touch obstacle"));
-        Assert.Equal(50, HappyYou.HappyYouCount);
+        Assert.Equal(Game.LevelScore, HappyYou.HappyYouCount);
     }
 
     [Fact]
