@@ -1,5 +1,5 @@
-// One test a job of shared/JOBS.md, through the scene that the start (example/) builds, then the rules
-// that the jobs rest on. The counts are static: each test starts them at 0, and no tests run in parallel.
+// One test for each thing the player can do, through the scene that the start (example/) builds, then the
+// rules that these rest on. The counts are static: each test starts them at 0, and no tests run in parallel.
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
@@ -7,11 +7,11 @@ using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-public class JobTests
+public class GameTests
 {
     readonly Game game;
 
-    public JobTests()
+    public GameTests()
     {
         HappyYou.HappyYouCount = 0;
         ImprovedYou.ImprovedYouCount = 0;
